@@ -29,18 +29,10 @@ public class WrapperTests : IDisposable
 		Directory.Delete(root, true);
 	}
 
-	private static AxExplorerTree Tree(ExplorerTreeStandIn control)
+	private static T Attached<T, TEvents>(T host, StandIn<TEvents> control) where T : AxHost where TEvents : class
 	{
-		var tree = new AxExplorerTree();
-		StandInSite.Attach(tree, control);
-		return tree;
-	}
-
-	private static AxExplorerList List(ExplorerListStandIn control)
-	{
-		var list = new AxExplorerList();
-		StandInSite.Attach(list, control);
-		return list;
+		StandInSite.Attach(host, control);
+		return host;
 	}
 
 	[Fact]
@@ -57,7 +49,7 @@ public class WrapperTests : IDisposable
 	[Fact]
 	public void Tree_Path_selects_a_folder_and_FolderClick_raises_OnDirChanged()
 	{
-		var tree = Tree(new ExplorerTreeStandIn());
+		var tree = Attached(new AxExplorerTree(), new ExplorerTreeStandIn());
 		string seen = null;
 		tree.OnDirChanged += (s, e) => seen = ((AxExplorerTree)s).Path;
 		tree.Path = root;
@@ -70,7 +62,7 @@ public class WrapperTests : IDisposable
 	public void Tree_RefreshTree_reads_new_folders()
 	{
 		var control = new ExplorerTreeStandIn();
-		var tree = Tree(control);
+		var tree = Attached(new AxExplorerTree(), control);
 		tree.Path = root;
 		Directory.CreateDirectory(Path.Combine(root, "c"));
 		tree.RefreshTree(true);
@@ -81,7 +73,7 @@ public class WrapperTests : IDisposable
 	public void Tree_RenameViewItem_renames_the_held_folder()
 	{
 		var control = new ExplorerTreeStandIn();
-		var tree = Tree(control);
+		var tree = Attached(new AxExplorerTree(), control);
 		tree.Path = root;
 		tree.RenameViewItem(Path.Combine(root, "a"), Path.Combine(root, "z"), 0);
 		Assert.Equal(new[] { "z", "b" }, control.Folders.ConvertAll(Path.GetFileName));
@@ -91,7 +83,7 @@ public class WrapperTests : IDisposable
 	public void Tree_KeyPress_handler_change_goes_back_to_the_control()
 	{
 		var control = new ExplorerTreeStandIn();
-		var tree = Tree(control);
+		var tree = Attached(new AxExplorerTree(), control);
 		tree.KeyPressEvent += (s, e) => e.keyAscii = 65;
 		short key = 97;
 		control.Events.KeyPress(ref key);
@@ -102,7 +94,7 @@ public class WrapperTests : IDisposable
 	public void List_DirName_and_Pattern_list_folders_and_matching_files()
 	{
 		var control = new ExplorerListStandIn();
-		var list = List(control);
+		var list = Attached(new AxExplorerList(), control);
 		list.DirName = root;
 		list.Pattern = "*.txt";
 		Assert.Equal(new[] { "a", "b", "x.txt" }, control.Items);
@@ -112,7 +104,7 @@ public class WrapperTests : IDisposable
 	public void List_RefreshList_reads_new_files()
 	{
 		var control = new ExplorerListStandIn();
-		var list = List(control);
+		var list = Attached(new AxExplorerList(), control);
 		list.DirName = root;
 		File.WriteAllText(Path.Combine(root, "w.txt"), "");
 		list.RefreshList(true);
@@ -122,7 +114,7 @@ public class WrapperTests : IDisposable
 	[Fact]
 	public void List_CreateDir_makes_a_new_folder()
 	{
-		var list = List(new ExplorerListStandIn());
+		var list = Attached(new AxExplorerList(), new ExplorerListStandIn());
 		list.DirName = root;
 		list.CreateDir();
 		list.CreateDir();
@@ -134,7 +126,7 @@ public class WrapperTests : IDisposable
 	public void List_events_carry_FolderClick_and_DirRenamed()
 	{
 		var control = new ExplorerListStandIn();
-		var list = List(control);
+		var list = Attached(new AxExplorerList(), control);
 		list.DirName = root;
 		string clicked = null, renamed = null;
 		list.FolderClick += (s, e) => clicked = ((AxExplorerList)s).FileName;
@@ -149,8 +141,7 @@ public class WrapperTests : IDisposable
 	public void Combo_AboutBox_reaches_the_control()
 	{
 		var control = new VFDrvComboStandIn();
-		var combo = new AxVFDrvCombo();
-		StandInSite.Attach(combo, control);
+		var combo = Attached(new AxVFDrvCombo(), control);
 		combo.ShowAboutBox();
 		Assert.Equal(1, control.AboutBoxCalls);
 	}
