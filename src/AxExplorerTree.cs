@@ -702,16 +702,14 @@ public class AxExplorerTreeEventMulticaster :  NEWEXLib._DExplorerTreeEvents
 		/// </summary>
 		public virtual void MouseDown(short button, short shift, int x, int y)
 		{
-			_DExplorerTreeEvents_MouseDownEvent e = new _DExplorerTreeEvents_MouseDownEvent((short)(button), 
-				(short)(shift), (int)(x), (int)(y));
+			_DExplorerTreeEvents_MouseDownEvent e = new _DExplorerTreeEvents_MouseDownEvent(button, shift, x, y);
 
 			parent.RaiseOnMouseDownEvent(parent, e);
 		}
 
 		public virtual void MouseUp(short button, short shift, int x, int y)
 		{
-			_DExplorerTreeEvents_MouseUpEvent e = new _DExplorerTreeEvents_MouseUpEvent((short)(button), 
-				(short)(shift), (int)(x), (int)(y));
+			_DExplorerTreeEvents_MouseUpEvent e = new _DExplorerTreeEvents_MouseUpEvent(button, shift, x, y);
 
 			parent.RaiseOnMouseUpEvent(parent, e);
 		}
@@ -722,12 +720,12 @@ public class AxExplorerTreeEventMulticaster :  NEWEXLib._DExplorerTreeEvents
 		/// </summary>
 		public virtual void KeyPress(ref short keyAscii)
 		{
-			_DExplorerTreeEvents_KeyPressEvent e = new _DExplorerTreeEvents_KeyPressEvent((short)(keyAscii));
+			_DExplorerTreeEvents_KeyPressEvent e = new _DExplorerTreeEvents_KeyPressEvent(keyAscii);
 
 			parent.RaiseOnKeyPressEvent(parent, e);
 			// Example: the control sends 97, a handler sets e.keyAscii to 65, and this line writes
 			// 65 back; with no handler the original 97 is returned.
-			keyAscii = (short)e.keyAscii;
+			keyAscii = e.keyAscii;
 
 		}
 	}
