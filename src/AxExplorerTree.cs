@@ -47,7 +47,7 @@ public class AxExplorerTree : AxHost
 			SetAboutBoxDelegate(new AboutBoxDelegate(AboutBox));
 		}
 
-		/** #region Marshalled Properties */
+		#region Marshalled Properties
 
 
 		/// <summary>
@@ -414,11 +414,11 @@ public virtual bool ShowDesktop
 		}
 
 
-		/** #endregion */
+		#endregion
 
 
 
-		/** #region Events */
+		#region Events
 
 		public event EventHandler OnDirChanged;
 
@@ -442,9 +442,9 @@ public virtual bool ShowDesktop
 		/// </summary>
 		public event _DExplorerTreeEvents_KeyPressEventHandler KeyPressEvent;
 
-		/** #endregion */
+		#endregion
 
-		/** #region Host-Implemented Methods */
+		#region Host-Implemented Methods
 		/// <summary>
 		/// FolderClick
 		/// </summary>
@@ -487,9 +487,9 @@ public virtual bool ShowDesktop
 			ocx.AboutBox();
 		}
 
-		/** #endregion */
+		#endregion
 
-		/** #region Overridden AxHost methods */
+		#region Overridden AxHost methods
 		/// <summary>
 		/// Creates sink interfaces.
 		/// </summary>
@@ -545,9 +545,9 @@ public virtual bool ShowDesktop
 		}
 
 
-		/** #endregion */
+		#endregion
 		
-		/** #region Event generators */
+		#region Event generators
 		internal void RaiseOnOnDirChanged(Object sender, EventArgs e)
 		{
 			// With no subscribers the delegate is null and the call is skipped; each Raise method
@@ -583,10 +583,10 @@ public virtual bool ShowDesktop
 				KeyPressEvent(sender, e);
 		}
 
-		/** #endregion */
+		#endregion
 	}
 
-	/** #region Event class for multicasted events */
+	#region Event class for multicasted events
 
 	public class _DExplorerTreeEvents_MouseDownEvent
 	{
@@ -660,7 +660,7 @@ public virtual bool ShowDesktop
 			this.keyAscii = keyAscii;
 		}
 	}
-	/** #endregion */
+	#endregion
 
 	/// <summary>
 	/// Handles events.

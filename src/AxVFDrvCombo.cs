@@ -37,7 +37,7 @@ public class AxVFDrvCombo : AxHost
 			SetAboutBoxDelegate(new AboutBoxDelegate(AboutBox));
 		}
 
-		/** #region Implementation of Interfaces */
+		#region Implementation of Interfaces
 	
 		/// <summary>
 		/// Invokes the AboutBox dialogue box for the ActiveX control.
@@ -49,10 +49,10 @@ public class AxVFDrvCombo : AxHost
 			ocx.AboutBox();
 		}
 
-		/** #endregion */
+		#endregion
 
 
-		/** #region Overridden AxHost methods */
+		#region Overridden AxHost methods
 		/// <summary>
 		/// Creates sink interfaces.
 		/// </summary>
@@ -103,7 +103,7 @@ public class AxVFDrvCombo : AxHost
 		}
 
 
-		/** #endregion */
+		#endregion
 		
 	}
 
