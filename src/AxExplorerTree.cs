@@ -20,9 +20,9 @@ namespace AxNEWEXLib
 	/// AxHost class for ExplorerTree
 	/// </summary>
 	[ClsidAttribute("{05b9f8c7-05d2-11d1-a081-444553540000}"),
- DesignTimeVisible(true),
- DefaultEvent("OnDirChanged")]
-public class AxExplorerTree : AxHost
+	DesignTimeVisible(true),
+	DefaultEvent("OnDirChanged")]
+	public class AxExplorerTree : AxHost
 	{
 		/// <summary>
 		/// Null until AttachInterfaces casts the hosted control successfully; every property and
@@ -55,7 +55,7 @@ public class AxExplorerTree : AxHost
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(-520)]
-public virtual short Appearance
+		public virtual short Appearance
 		{
 			// Like the other passthroughs, reading before the control is attached throws instead
 			// of returning a default.
@@ -82,7 +82,7 @@ public virtual short Appearance
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(-504)]
-public virtual short BorderStyle
+		public virtual short BorderStyle
 		{
 			get
 			{
@@ -106,7 +106,7 @@ public virtual short BorderStyle
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(-501), Browsable(true), ComAliasName("System.UInt32")]
-public override System.Drawing.Color BackColor
+		public override System.Drawing.Color BackColor
 		{
 			get
 			{
@@ -138,7 +138,7 @@ public override System.Drawing.Color BackColor
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(10)]
-public virtual int TreeDatas
+		public virtual int TreeDatas
 		{
 			get
 			{
@@ -165,7 +165,7 @@ public virtual int TreeDatas
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(1)]
-public virtual string Path
+		public virtual string Path
 		{
 			get
 			{
@@ -192,7 +192,7 @@ public virtual string Path
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(2)]
-public virtual string BrowseFrom
+		public virtual string BrowseFrom
 		{
 			get
 			{
@@ -217,7 +217,7 @@ public virtual string BrowseFrom
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(3)]
-public virtual bool TreeHasLines
+		public virtual bool TreeHasLines
 		{
 			get
 			{
@@ -242,7 +242,7 @@ public virtual bool TreeHasLines
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(4)]
-public virtual bool TreeHasButtons
+		public virtual bool TreeHasButtons
 		{
 			get
 			{
@@ -267,7 +267,7 @@ public virtual bool TreeHasButtons
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(5)]
-public virtual bool TreeLinesatRoot
+		public virtual bool TreeLinesatRoot
 		{
 			get
 			{
@@ -292,7 +292,7 @@ public virtual bool TreeLinesatRoot
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(-515), Browsable(false), ComAliasName("System.Int32")]
-public virtual int hWnd
+		public virtual int hWnd
 		{
 			get
 			{
@@ -319,7 +319,7 @@ public virtual int hWnd
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(6)]
-public virtual string InitialDir
+		public virtual string InitialDir
 		{
 			get
 			{
@@ -344,7 +344,7 @@ public virtual string InitialDir
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(7)]
-public virtual bool ShowMenu
+		public virtual bool ShowMenu
 		{
 			get
 			{
@@ -369,7 +369,7 @@ public virtual bool ShowMenu
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(8)]
-public virtual bool ShowVirtualFolders
+		public virtual bool ShowVirtualFolders
 		{
 			get
 			{
@@ -394,7 +394,7 @@ public virtual bool ShowVirtualFolders
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), 
 		DispId(9)]
-public virtual bool ShowDesktop
+		public virtual bool ShowDesktop
 		{
 			get
 			{
@@ -666,7 +666,7 @@ public virtual bool ShowDesktop
 	/// Handles events.
 	/// </summary>
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
-public class AxExplorerTreeEventMulticaster :  NEWEXLib._DExplorerTreeEvents
+	public class AxExplorerTreeEventMulticaster : NEWEXLib._DExplorerTreeEvents
 	{
 		/// <summary>
 		/// Every handler forwards to this wrapper, which also becomes the sender of the raised

@@ -15,8 +15,8 @@ namespace AxNEWEXLib
 	/// AxHost class for VFDrvCombo
 	/// </summary>
 	[ClsidAttribute("{faf949c4-1daf-11d3-a0f9-00409505ecd6}"),
- DesignTimeVisible(true)]
-public class AxVFDrvCombo : AxHost
+	DesignTimeVisible(true)]
+	public class AxVFDrvCombo : AxHost
 	{
 		/// <summary>
 		/// Null until AttachInterfaces succeeds; AboutBox checks it and throws
@@ -111,7 +111,7 @@ public class AxVFDrvCombo : AxHost
 	/// Handles events.
 	/// </summary>
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
-public class AxVFDrvComboEventMulticaster :  NEWEXLib._DVFDrvComboEvents
+	public class AxVFDrvComboEventMulticaster : NEWEXLib._DVFDrvComboEvents
 	{
 		private AxVFDrvCombo parent;
 
